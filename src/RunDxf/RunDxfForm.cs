@@ -455,7 +455,7 @@ namespace RunDxf
                 MessageBox.Show("起動中のAutoCADを終了してください。", 
                     "RunDxf Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (Result == AcadStartResult.STARTFAILED)
+            else if (Result == AcadStartResult.OPENFAILED)
             {
                 MessageBox.Show(Properties.Resources.AcadOpenFailed, 
                     "RunDxf Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -722,7 +722,7 @@ namespace RunDxf
             int astrNumber = Int32.Parse(FileNumber(FiletreeView.Nodes));
             if (astrNumber > 0)
             {
-                FiletreeView.Nodes.Remove(FiletreeView.SelectedNode);
+                FiletreeView.SelectedNode.Remove();
                 DataNolabel.Text = FileNumber(FiletreeView.Nodes);
             }
         }
@@ -774,7 +774,7 @@ namespace RunDxf
                     // The base folder is the parent of the dropped folder, so the saved relative
                     // path starts with the dropped folder's own name. For example, dropping D:\A\B
                     // gives the base D:\A.
-                    GetSubDirectoryNodes(dirNode, dirNode.tfFullPathName, astr.Substring(0, astr.LastIndexOf("\\")));
+                    GetSubDirectoryNodes(dirNode, dirNode.tfFullPathName, astr.Substring(0, astr.LastIndexOf(Path.DirectorySeparatorChar)));
                 }
             }
             DataNolabel.Text = FileNumber(FiletreeView.Nodes);
@@ -863,7 +863,7 @@ namespace RunDxf
                 afilePath.FullpathFileName = aNode.tfFullPathName;
                 if (ISSameDircheckBox.Checked == true)
                 {
-                    afilePath.SaveDir = aNode.tfFullPathName.Substring(0, aNode.tfFullPathName.LastIndexOf("\\"));
+                    afilePath.SaveDir = aNode.tfFullPathName.Substring(0, aNode.tfFullPathName.LastIndexOf(Path.DirectorySeparatorChar));
                 }
                 else if (ISSameDircheckBox.Checked == false)
                 {
@@ -883,7 +883,7 @@ namespace RunDxf
                         // E:\Out\B\C.
                         afilePath.SaveDir = RunDxfStartData.SaveDir +
                             aNode.tfFullPathName.Substring(aNode.BaseDir.Length,
-                            aNode.tfFullPathName.LastIndexOf("\\") - aNode.BaseDir.Length);
+                            aNode.tfFullPathName.LastIndexOf(Path.DirectorySeparatorChar) - aNode.BaseDir.Length);
                     }
                 }
                 aFilesORDir.Add(afilePath);
