@@ -91,7 +91,7 @@ namespace RunDxf.Tests
 
         static IEnumerable<string> Texts(Control c)
         {
-            return Controls(c).Select(x => x.Text).Where(t => t != "");
+            return Controls(c).Where(x => !(x is ButtonBase)).OrderBy(x => x.TabIndex).Select(x => x.Text).Where(t => t != "");
         }
 
         protected RunDxfForm Start(string argument = "")
@@ -153,6 +153,16 @@ namespace RunDxf.Tests
             OnDialog = d => Field<OpenFileDialog>(f, "openFileDialog1").FileName = exe;
             Press(f, "AutoCADbutton");
             OnDialog = null;
+            Seen.RemoveAt(Seen.Count - 1);
+        }
+
+        // Chooses the folder to save in with 変換後フォルダ, as a user does in its dialog
+        protected void ChooseSaveDir(RunDxfForm f, string folder)
+        {
+            OnDialog = d => Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = folder;
+            Press(f, "SaveDirbutton");
+            OnDialog = null;
+            Seen.RemoveAt(Seen.Count - 1);
         }
 
         // A form ready to convert through the stand-in AutoCAD, with the macros that it runs

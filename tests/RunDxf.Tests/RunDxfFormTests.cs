@@ -154,8 +154,7 @@ namespace RunDxf.Tests
             Check(f, "ISSameDircheckBox", false);
             Assert.True(Field<CheckBox>(f, "ISChildDircheckBox").Enabled);
             Assert.Equal("マイ ドキュメント", Text(f, "SaveDirtoolStripStatusLabel"));
-            OnDialog = d => Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = Dir;
-            Press(f, "SaveDirbutton");
+            ChooseSaveDir(f, Dir);
             Assert.Equal(Dir, Text(f, "SaveDirtoolStripStatusLabel"));
             Check(f, "ISSameDircheckBox", true);
             Assert.Equal("データと同じ", Text(f, "SaveDirtoolStripStatusLabel"));
