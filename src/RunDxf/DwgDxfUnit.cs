@@ -38,21 +38,18 @@ namespace RunDxf
             SkipFiles = new List<string>();
 
             XMLFileName = aXMLFileName;
-            FileStream fs = null;
             try
             {
                 XmlSerializer serializer = new XmlSerializer(
                     typeof(ArrayList));
                 // OpenOrCreate lets a first run create an empty file; its failed deserialisation
                 // is swallowed and the macro list stays empty.
-                fs = new FileStream(XMLFileName, FileMode.OpenOrCreate);
+                FileStream fs = new FileStream(XMLFileName, FileMode.OpenOrCreate);
                 macro = (ArrayList)serializer.Deserialize(fs);
                 fs.Close();
             }
             catch
             {
-                // 開いたままだとデストラクタで書き込めない
-                if (fs != null) fs.Close();
             }
         }
 

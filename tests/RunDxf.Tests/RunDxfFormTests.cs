@@ -168,6 +168,8 @@ namespace RunDxf.Tests
             Field<TextBox>(f, "DxfToDwgtextBox").Lines = new[] { "#ESC" };
             f.Close();
             // What the finalizers do when the program exits
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             foreach (string unit in new[] { "DwgToDxf", "DxfToDwg" })
             {
                 object u = Field<object>(f, unit);
