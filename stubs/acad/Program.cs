@@ -112,9 +112,10 @@ namespace Acad
                     }
                     break;
                 case "OPEN":
-                    if (File.Exists(ToPath(text)))
+                    string path = ToPath(text);
+                    if (File.Exists(path))
                     {
-                        Drawing = ToPath(text);
+                        Drawing = path;
                     }
                     Idle();
                     break;

@@ -104,12 +104,12 @@ namespace RunDxf.Tests
 
         protected static T Field<T>(object o, string name)
         {
-            Type t = o.GetType();
-            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            FieldInfo field = null;
+            for (Type t = o.GetType(); field == null; t = t.BaseType)
             {
-                t = t.BaseType;
+                field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             }
-            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            return (T)field.GetValue(o);
         }
 
         protected static void Press(RunDxfForm f, string button)
@@ -150,17 +150,20 @@ namespace RunDxf.Tests
         // Chooses the stand-in AutoCAD with AutoCAD指定, as a user does in its file dialog
         protected void ChooseAcad(RunDxfForm f, string exe)
         {
-            OnDialog = d => Field<OpenFileDialog>(f, "openFileDialog1").FileName = exe;
-            Press(f, "AutoCADbutton");
-            OnDialog = null;
-            Seen.RemoveAt(Seen.Count - 1);
+            Choose(f, "AutoCADbutton", () => Field<OpenFileDialog>(f, "openFileDialog1").FileName = exe);
         }
 
         // Chooses the folder to save in with 変換後フォルダ, as a user does in its dialog
         protected void ChooseSaveDir(RunDxfForm f, string folder)
         {
-            OnDialog = d => Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = folder;
-            Press(f, "SaveDirbutton");
+            Choose(f, "SaveDirbutton", () => Field<FolderBrowserDialog>(f, "folderBrowserDialog1").SelectedPath = folder);
+        }
+
+        // Presses the button and makes the choice in the dialog that it opens, which is not recorded
+        void Choose(RunDxfForm f, string button, Action choice)
+        {
+            OnDialog = d => choice();
+            Press(f, button);
             OnDialog = null;
             Seen.RemoveAt(Seen.Count - 1);
         }
