@@ -43,10 +43,11 @@ namespace RunDxf
                 XmlSerializer serializer = new XmlSerializer(
                     typeof(ArrayList));
                 // OpenOrCreate lets a first run create an empty file; its failed deserialisation
-                // is swallowed and the macro list stays empty.
-                FileStream fs = new FileStream(XMLFileName, FileMode.OpenOrCreate);
-                macro = (ArrayList)serializer.Deserialize(fs);
-                fs.Close();
+                // is swallowed and the macro list stays empty. The file is closed either way.
+                using (FileStream fs = new FileStream(XMLFileName, FileMode.OpenOrCreate))
+                {
+                    macro = (ArrayList)serializer.Deserialize(fs);
+                }
             }
             catch
             {
@@ -56,10 +57,17 @@ namespace RunDxf
         // Destructor
         ~DwgDxfUnit()
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(ArrayList));
-            FileStream fs = new FileStream(XMLFileName, FileMode.Create);
-            serializer.Serialize(fs, macro);
-            fs.Close();
+            // A file that cannot be written is given up; an exception here would end the process.
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(ArrayList));
+                FileStream fs = new FileStream(XMLFileName, FileMode.Create);
+                serializer.Serialize(fs, macro);
+                fs.Close();
+            }
+            catch
+            {
+            }
         }
 
 

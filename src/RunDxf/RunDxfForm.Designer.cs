@@ -867,7 +867,7 @@ namespace RunDxf
             // openFileDialog1
             // 
             this.openFileDialog1.FileName = "openFileDialog1";
-            this.openFileDialog1.Filter = "\"AutoCAD exe file (*.exe)|*.exe|All files (*.*)|*.*\" ";
+            this.openFileDialog1.Filter = "AutoCAD exe file (*.exe)|*.exe|All files (*.*)|*.*";
             // 
             // eventLog1
             // 

@@ -47,10 +47,11 @@ namespace RunDxf
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(AppliData));
-                System.IO.FileStream fs
-                    = new System.IO.FileStream(XMLfileName, System.IO.FileMode.Open);
-                RunDxfStartData = (AppliData)serializer.Deserialize(fs);
-                fs.Close();
+                using (System.IO.FileStream fs
+                    = new System.IO.FileStream(XMLfileName, System.IO.FileMode.Open))
+                {
+                    RunDxfStartData = (AppliData)serializer.Deserialize(fs);
+                }
             }
             catch
             {
@@ -348,6 +349,15 @@ namespace RunDxf
         private void Execution(DwgDxfUnit aUnit)
         {
             bool WillAcadAttach = false;
+            // The wait boxes take digits only, but may be left empty.
+            int StartWait, CommandWait;
+            if (Int32.TryParse(StartWaitTextBox.Text, out StartWait) == false ||
+                Int32.TryParse(WaittextBox.Text, out CommandWait) == false)
+            {
+                MessageBox.Show("待ち時間を入力してください。",
+                    "RunDxf Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
 
             // The current text box contents are pushed into the units before converting, so
             // unsaved edits to the macros take effect.
@@ -446,7 +456,7 @@ namespace RunDxf
             //-------保存フォルダ名を作る
 
             TFAcadControlClass.AcadStartResult Result;
-            Result = aUnit.AcadStart(RunDxfStartData.Acadexe, Int32.Parse(StartWaitTextBox.Text));
+            Result = aUnit.AcadStart(RunDxfStartData.Acadexe, StartWait);
             // If an instance is already running, only a message is shown and nothing is converted.
             // A failed start falls back to attaching, and conversion runs only if the attach
             // succeeds.
@@ -463,10 +473,12 @@ namespace RunDxf
             }
             if (Result == AcadStartResult.NORMAL || WillAcadAttach == true)
             {
+                // 中止 sets both units' flags; one left from another run or direction is dropped.
+                aUnit.IsCancel = false;
                 aUnit.Exec(DxforDwgList,
                     ReWritecheckBox.Checked,
                     ACadClosecheckBox.Checked,
-                    Int32.Parse(WaittextBox.Text),
+                    CommandWait,
                     ISSameDircheckBox.Checked,
                     ISChildDircheckBox.Checked,
                     DYNMODETextBox.Text,

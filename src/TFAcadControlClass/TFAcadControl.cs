@@ -196,6 +196,7 @@ namespace TFAcadControlClass
             Thread.Sleep(30);
 
             Marshal.FreeCoTaskMem(MyCdsPtr);
+            Marshal.FreeHGlobal(myCds.lpData);
 
         }
 
@@ -261,6 +262,7 @@ namespace TFAcadControlClass
             Thread.Sleep(30);
 
             Marshal.FreeCoTaskMem(MyCdsPtr);
+            Marshal.FreeHGlobal(myCds.lpData);
         }
 
 
@@ -276,8 +278,8 @@ namespace TFAcadControlClass
         }
 
         /// <summary>
-        /// Returns only the first character after the "&lt;" of the prompt, e.g. "Enter new value
-        /// &lt;1&gt;:" gives "1"; multi-character values are cut to one character.
+        /// Returns the value between "&lt;" and "&gt;" of the prompt, e.g. "Enter new value
+        /// &lt;1&gt;:" gives "1"; empty when the prompt shows none.
         /// </summary>
         protected string GetSysVari(string aSysVari)
         {
@@ -293,9 +295,13 @@ namespace TFAcadControlClass
 
             s = s.Trim();
             int n = s.IndexOf("<") + 1;
-            // When no "<" is present, IndexOf gives -1, n becomes 0 and nothing is removed.
+            int m = s.IndexOf(">", n);
+            if (n == 0 || m < 0)
+            {
+                return "";
+            }
             s = s.Remove(0, n);
-            s = s.Remove(1);
+            s = s.Remove(m - n);
             return s;
 
         }

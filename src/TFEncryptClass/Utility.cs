@@ -26,9 +26,12 @@ namespace TFEncryptClass
 {
 	class EncryptClass
 	{
+		// PBKDF2 iterations that make the AES key from the password
+		const int KeyIterations = 100000;
+
 		/// <summary>
-		/// Key and IV are both derived from the same UTF-8 key bytes, so equal keys always give
-		/// equal output for equal text.
+		/// The key is made from the password and a random salt, and the IV is random; salt and IV
+		/// stand in front of the encrypted data, so equal text gives different output each time.
 		/// </summary>
 		public string EncryptString(string str, string key)
 		{
@@ -37,18 +40,20 @@ namespace TFEncryptClass
 
 			//対称アルゴリズムの作成
 			System.Security.Cryptography.SymmetricAlgorithm sa =
-				new System.Security.Cryptography.DESCryptoServiceProvider();
+				System.Security.Cryptography.Aes.Create();
 			//共有キーと初期化ベクタを決定
-			//パスワードから共有キーと初期化ベクタを作成する
-			byte[] bsKey = System.Text.Encoding.UTF8.GetBytes(key);
+			//パスワードとランダムなソルトから共有キーを作成する
+			Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(key, 16, KeyIterations, HashAlgorithmName.SHA256);
 
 			//共有キーと初期化ベクタを設定
-			sa.Key = ResizeBytesArray(bsKey, sa.Key.Length);
-			// The IV is the same padded or folded key bytes as the key, cut to the IV length.
-			sa.IV = ResizeBytesArray(bsKey, sa.IV.Length);
+			sa.Key = deriveBytes.GetBytes(sa.Key.Length);
+			sa.GenerateIV();
 
 			//暗号化されたデータの出力先ストリーム
 			System.IO.MemoryStream msEnc = new System.IO.MemoryStream();
+			//ソルトと初期化ベクタを先頭に書き込む
+			msEnc.Write(deriveBytes.Salt, 0, deriveBytes.Salt.Length);
+			msEnc.Write(sa.IV, 0, sa.IV.Length);
 			//CryptoStreamの作成
 			System.Security.Cryptography.ICryptoTransform ict = sa.CreateEncryptor();
 			System.Security.Cryptography.CryptoStream cs =
@@ -75,19 +80,21 @@ namespace TFEncryptClass
 		{
 			//対称アルゴリズムの作成
 			System.Security.Cryptography.SymmetricAlgorithm sa =
-				new System.Security.Cryptography.DESCryptoServiceProvider();
-			//共有キーと初期化ベクタを決定
-			//パスワードから共有キーと初期化ベクタを作成する
-			byte[] bsKey = System.Text.Encoding.UTF8.GetBytes(key);
-
-			//共有キーと初期化ベクタを設定
-			sa.Key = ResizeBytesArray(bsKey, sa.Key.Length);
-			sa.IV = ResizeBytesArray(bsKey, sa.IV.Length);
+				System.Security.Cryptography.Aes.Create();
 
 			//Base64で文字列をByte型配列に戻す
 			byte[] encryptedData = System.Convert.FromBase64String(str);
 			//暗号化されたデータを読み込むストリーム
 			System.IO.MemoryStream msDec = new System.IO.MemoryStream(encryptedData);
+			//先頭のソルトと初期化ベクタを読み、パスワードとソルトから共有キーを作成する
+			byte[] salt = new byte[16];
+			byte[] iv = new byte[sa.IV.Length];
+			msDec.Read(salt, 0, salt.Length);
+			msDec.Read(iv, 0, iv.Length);
+
+			//共有キーと初期化ベクタを設定
+			sa.Key = new Rfc2898DeriveBytes(key, salt, KeyIterations, HashAlgorithmName.SHA256).GetBytes(sa.Key.Length);
+			sa.IV = iv;
 			//CryptoStreamの作成
 			System.Security.Cryptography.ICryptoTransform ict = sa.CreateDecryptor();
 			System.Security.Cryptography.CryptoStream cs =

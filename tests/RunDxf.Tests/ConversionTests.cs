@@ -61,9 +61,12 @@ namespace RunDxf.Tests
             Check(f, "NewOnlycheckBox", false);
             Answer = "Cancel";
             Press(f, "DwgToDxfbutton");
+            Check(f, "ReWritecheckBox", false);
+            Field<MaskedTextBox>(f, "WaittextBox").Text = "";
+            Press(f, "DwgToDxfbutton");
 
             Assert.Equal(new[] { "AutoCADを指定してください。（ac.exeまたはaclt.exe)", "変換するデータを指定してください。",
-                "変換後のフォルダを指定してください。", Properties.Resources.DxfOverWrite }, Seen);
+                "変換後のフォルダを指定してください。", Properties.Resources.DxfOverWrite, "待ち時間を入力してください。" }, Seen);
             Assert.Equal(new[] { files[0] }, Directory.GetFiles(Dir));
         }
 
@@ -154,6 +157,14 @@ namespace RunDxf.Tests
             {
                 acad.Kill();
             }
+            // The cancel is not left over for the other direction
+            acad.WaitForExit();
+            Check(f, "ACadClosecheckBox", true);
+            Press(f, "TreeClearbutton");
+            Drop(f, Files("c.dxf"));
+            Seen.Clear();
+            Press(f, "DxfToDwgbutton");
+            Assert.Equal(new[] { Finished }, Seen);
         }
 
         [Fact]

@@ -172,13 +172,23 @@ namespace RunDxf.Tests
             GC.WaitForPendingFinalizers();
             foreach (string unit in new[] { "DwgToDxf", "DxfToDwg" })
             {
-                object u = Field<object>(f, unit);
-                u.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(u, null);
+                RunFinalizer(Field<object>(f, unit));
             }
+            // The file that a first start makes is left free; one that cannot be written throws nothing
+            // out of the finalizer
+            string path = Path.Combine(Dir, "x.XML");
+            new DwgDxfUnit(path);
+            File.WriteAllText(path, "");
+            RunFinalizer(new DwgDxfUnit(Path.Combine(Dir, "none", "x.XML")));
 
             RunDxfForm g = Start();
             Assert.Equal(new[] { "open", "#FILE", "saveas" }, Field<TextBox>(g, "DwgToDxftextBox").Lines);
             Assert.Equal(new[] { "#ESC" }, Field<TextBox>(g, "DxfToDwgtextBox").Lines);
+        }
+
+        static void RunFinalizer(object unit)
+        {
+            unit.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(unit, null);
         }
 
         [Fact]
@@ -216,8 +226,7 @@ namespace RunDxf.Tests
             string secret = e.EncryptString("図面 RunDxf", "key");
             Assert.NotEqual("図面 RunDxf", secret);
             Assert.Equal("図面 RunDxf", e.DecryptString(secret, "key"));
-            // A key longer than DES's eight bytes is folded into them
-            Assert.Equal("abc", e.DecryptString(e.EncryptString("abc", "a longer key than eight"), "a longer key than eight"));
+            Assert.NotEqual(secret, e.EncryptString("図面 RunDxf", "key"));
             Assert.ThrowsAny<Exception>(() => Assert.Equal("図面 RunDxf", e.DecryptString(secret, "other")));
         }
     }
