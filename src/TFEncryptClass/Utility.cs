@@ -28,6 +28,8 @@ namespace TFEncryptClass
 	{
 		// PBKDF2 iterations that make the AES key from the password
 		const int KeyIterations = 100000;
+		// Bytes of the random salt in front of the encrypted data
+		const int SaltSize = 16;
 
 		/// <summary>
 		/// The key is made from the password and a random salt, and the IV is random; salt and IV
@@ -43,7 +45,7 @@ namespace TFEncryptClass
 				System.Security.Cryptography.Aes.Create();
 			//共有キーと初期化ベクタを決定
 			//パスワードとランダムなソルトから共有キーを作成する
-			Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(key, 16, KeyIterations, HashAlgorithmName.SHA256);
+			Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(key, SaltSize, KeyIterations, HashAlgorithmName.SHA256);
 
 			//共有キーと初期化ベクタを設定
 			sa.Key = deriveBytes.GetBytes(sa.Key.Length);
@@ -87,7 +89,7 @@ namespace TFEncryptClass
 			//暗号化されたデータを読み込むストリーム
 			System.IO.MemoryStream msDec = new System.IO.MemoryStream(encryptedData);
 			//先頭のソルトと初期化ベクタを読み、パスワードとソルトから共有キーを作成する
-			byte[] salt = new byte[16];
+			byte[] salt = new byte[SaltSize];
 			byte[] iv = new byte[sa.IV.Length];
 			msDec.Read(salt, 0, salt.Length);
 			msDec.Read(iv, 0, iv.Length);
