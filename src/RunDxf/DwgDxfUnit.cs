@@ -79,7 +79,7 @@ namespace RunDxf
         }
 
 
-        public string[] MacoroOut()
+        public string[] MacroOut()
         {
             string[] ret = new string[macro.Count];
             macro.CopyTo(ret, 0);

@@ -892,7 +892,7 @@ namespace RunDxf
             this.TopMost = true;
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.FiletreeView_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.FiletreeView_DragEnter);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RunDxfForm_FormClosing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);

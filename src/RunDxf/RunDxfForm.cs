@@ -132,7 +132,7 @@ namespace RunDxf
             ReceiveMacro();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void RunDxfForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The macro text boxes are pushed into the units first, so the edits made in this
             // session are what the units hold when the form closes.
@@ -199,10 +199,10 @@ namespace RunDxf
 
         private void ReceiveMacro()
         {
-            DwgToDxftextBox.Lines = DwgToDxf.MacoroOut();
+            DwgToDxftextBox.Lines = DwgToDxf.MacroOut();
             DwgToDxftextBox.SelectionStart = 0;
             DwgToDxftextBox.SelectionLength = 0;
-            DxfToDwgtextBox.Lines = DxfToDwg.MacoroOut();
+            DxfToDwgtextBox.Lines = DxfToDwg.MacroOut();
             DxfToDwgtextBox.SelectionStart = 0;
             DxfToDwgtextBox.SelectionLength = 0;
         }
@@ -372,7 +372,7 @@ namespace RunDxf
             //変換しないデータを作る**************************
             {
                 List<string> NotEx = new List<string>();
-                List<tfFileANDSaveDir> diapoFAS = new List<tfFileANDSaveDir>();
+                List<tfFileANDSaveDir> skipFAS = new List<tfFileANDSaveDir>();
                 string saveName;
                 DateTime Ds, Ss;
                 // With overwrite off, any source whose output file already exists is skipped. With
@@ -395,7 +395,7 @@ namespace RunDxf
                         if (System.IO.File.Exists(saveName))
                         {
                             NotEx.Add(aFAS.FullpathFileName);
-                            diapoFAS.Add(aFAS);
+                            skipFAS.Add(aFAS);
                         }
                     }
                 }
@@ -422,7 +422,7 @@ namespace RunDxf
                         if (Ds <= Ss)
                         {
                             NotEx.Add(aFAS.FullpathFileName);
-                            diapoFAS.Add(aFAS);
+                            skipFAS.Add(aFAS);
                         }
                     }
                 }
@@ -430,7 +430,7 @@ namespace RunDxf
                 // started.
                 if (NotEx.Count > 0)
                 {
-                    foreach (tfFileANDSaveDir aFAS in diapoFAS)
+                    foreach (tfFileANDSaveDir aFAS in skipFAS)
                     {
                         DxforDwgList.Remove(aFAS);
                     }
@@ -555,15 +555,15 @@ namespace RunDxf
         /// </summary>
         private void MakeSaveDir(List<tfFileANDSaveDir> aFilesORDir)
         {
-            List<string> NameColect = new List<string>();
+            List<string> NameCollect = new List<string>();
             List<string> SaveDirs = new List<string>();
 
             foreach (tfFileANDSaveDir aDir in aFilesORDir)
             {
-                    NameColect.Add(aDir.SaveDir);
+                    NameCollect.Add(aDir.SaveDir);
             }
-            NameColect.Sort();
-            foreach(string aos in NameColect)
+            NameCollect.Sort();
+            foreach(string aos in NameCollect)
             {
                 if (SaveDirs.IndexOf(aos) == -1)
                 {
@@ -577,9 +577,9 @@ namespace RunDxf
             }
         }
 
-        private System.DateTime GerTimeStamp(string aFimePathName)
+        private System.DateTime GetTimeStamp(string aFilePathName)
         {
-            return System.IO.File.GetLastWriteTime(aFimePathName);
+            return System.IO.File.GetLastWriteTime(aFilePathName);
         }
 
         private void ISSameDircheckBox_CheckedChanged(object sender, EventArgs e)
@@ -912,12 +912,12 @@ namespace RunDxf
             int No = 0;
             foreach (TfFileNode aNode in aNodes)
             {
-                coFileNumber(aNode, ref No);
+                CountFileNumber(aNode, ref No);
             }
             return No.ToString();
         }
 
-        private void coFileNumber(TfFileNode aaNode, ref int aNo)
+        private void CountFileNumber(TfFileNode aaNode, ref int aNo)
         {
             // Only leaves that exist as files are counted. Folders and files deleted since the
             // drop add nothing.
@@ -932,7 +932,7 @@ namespace RunDxf
             }
             foreach (TfFileNode aNode in aaNode.Nodes)
             {
-                coFileNumber(aNode, ref aNo);
+                CountFileNumber(aNode, ref aNo);
             }
         }
 

@@ -523,7 +523,7 @@ namespace TFAcadControlClass
         {
             ArrayList tmpWindows = new ArrayList();
 
-            bool flag2 = false;
+            bool ret = false;
             GetAllWindows(ref tmpWindows);
 
             foreach (HandleAndName tmpw in tmpWindows)
@@ -531,12 +531,12 @@ namespace TFAcadControlClass
 
                 if ((0 < tmpw.Name.IndexOf("テキスト")) && (tmpw.Name.IndexOf("Auto") == 0))
                 {
-                    flag2 = true;
+                    ret = true;
                     break;
                 }
             }
 
-            return flag2;
+            return ret;
         }
 
 
