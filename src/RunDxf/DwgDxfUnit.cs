@@ -136,35 +136,27 @@ namespace RunDxf
             Thread.Sleep(awaitCommand);
             while (WaitCommand() == false);
 
-            string cmd, s1, s2, s3;
 
-
-
-            foreach (tfFileANDSaveDir files in afiles)
+            foreach (tfFileANDSaveDir file in afiles)
             {
                 // Keeps the form responsive and lets IsCancel be set between files, never inside
                 // one.
                 Application.DoEvents();
                 if (IsCancel == true) break;
 
-                // TmpSave
-                s1 = Path.GetDirectoryName(files.FullpathFileName);
-                /////////////////////////
                 TmpDwgSave(awaitCommand);
-                ////////////////////////
 
-                foreach (string cmds in macro)
+                foreach (string cmd in macro)
                 {
 
-                    switch (cmds)
+                    switch (cmd)
                     {
                         // The macro tokens #FILE, #SAVEFILE, #VER, #ENTER and #ESC are replaced by
                         // the file path, target path, version, Enter and ESC; other lines are sent
                         // verbatim.
                         case "#FILE":
 
-                            cmd = files.FullpathFileName;
-                            Command(cmd);
+                            Command(file.FullpathFileName);
 
                             while (WaitCommand() == false)
                             {
@@ -178,17 +170,13 @@ namespace RunDxf
                         case "#SAVEFILE":
                             if (ISSameDir == true)
                             {
-                                s1 = Path.GetDirectoryName(files.FullpathFileName);
-                                s2 = Path.GetFileNameWithoutExtension(files.FullpathFileName);
                                 // Given without an extension, so the save command adds the one for
                                 // the chosen type.
-                                cmd = s1 + "\\" + s2;
-                                Command(cmd);
+                                Command(Path.GetDirectoryName(file.FullpathFileName) + "\\" + Path.GetFileNameWithoutExtension(file.FullpathFileName));
                             }
                             else
                             {
-                                s3 = files.SaveDir + "\\" + Path.GetFileNameWithoutExtension(files.FullpathFileName);
-                                Command(s3);
+                                Command(file.SaveDir + "\\" + Path.GetFileNameWithoutExtension(file.FullpathFileName));
                             }
                             break;
 
@@ -211,7 +199,7 @@ namespace RunDxf
                             break;
 
                         default:
-                            Command(cmds);
+                            Command(cmd);
                             break;
                     }
 
@@ -229,7 +217,7 @@ namespace RunDxf
                         }
                         else
                         {
-                            SkipFiles.Add(files.FullpathFileName);
+                            SkipFiles.Add(file.FullpathFileName);
                             Command("N");
                         }
                     }

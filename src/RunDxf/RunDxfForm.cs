@@ -189,12 +189,8 @@ namespace RunDxf
 
         private void SendMacro()
         {
-            string[] aLines = new string[DwgToDxftextBox.Lines.Length];
-            DwgToDxftextBox.Lines.CopyTo(aLines, 0);
-            DwgToDxf.MacroIn(aLines);
-            string[] bLines = new string[DxfToDwgtextBox.Lines.Length];
-            DxfToDwgtextBox.Lines.CopyTo(bLines, 0);
-            DxfToDwg.MacroIn(bLines);
+            DwgToDxf.MacroIn(DwgToDxftextBox.Lines);
+            DxfToDwg.MacroIn(DxfToDwgtextBox.Lines);
         }
 
         private void ReceiveMacro()
@@ -362,12 +358,8 @@ namespace RunDxf
             // The current text box contents are pushed into the units before converting, so
             // unsaved edits to the macros take effect.
             SendMacro();
-            List<tfFileANDSaveDir> DxforDwgList = new List<tfFileANDSaveDir>();
             // GetFiles drops tree entries whose files no longer exist on disk.
-            foreach (tfFileANDSaveDir astr in GetFiles(FiletreeView.Nodes))
-            {
-                DxforDwgList.Add(astr);
-            }
+            List<tfFileANDSaveDir> DxforDwgList = GetFiles(FiletreeView.Nodes);
 
             //変換しないデータを作る**************************
             {
@@ -455,8 +447,7 @@ namespace RunDxf
             }
             //-------保存フォルダ名を作る
 
-            TFAcadControlClass.AcadStartResult Result;
-            Result = aUnit.AcadStart(RunDxfStartData.Acadexe, StartWait);
+            AcadStartResult Result = aUnit.AcadStart(RunDxfStartData.Acadexe, StartWait);
             // If an instance is already running, only a message is shown and nothing is converted.
             // A failed start falls back to attaching, and conversion runs only if the attach
             // succeeds.

@@ -82,7 +82,6 @@ namespace TFAcadControlClass
             for (int i = 0; i < 10; i++)
             {
                 Thread.Sleep(500);
-                CommandLineHandle = System.IntPtr.Zero;
 
 
                 CommandLineHandle = GetChildWindows();
@@ -132,7 +131,6 @@ namespace TFAcadControlClass
             for (int i = 0; i < 10; i++)
             {
                 Thread.Sleep(500);
-                CommandLineHandle = System.IntPtr.Zero;
 
                 CommandLineHandle = GetChildWindows();
                 if (CommandLineHandle != System.IntPtr.Zero)
@@ -175,24 +173,16 @@ namespace TFAcadControlClass
             myCds.cbData = Convert.ToUInt32(msg.Length * 2 + 2);
             myCds.dwData = new IntPtr(1);
 
-            IntPtr MyCdsPtr = IntPtr.Zero;
-            MyCdsPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(myCds));
+            IntPtr MyCdsPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(myCds));
             Marshal.StructureToPtr(myCds, MyCdsPtr, false);
-
-            IntPtr ip = IntPtr.Zero;
-            ip = new IntPtr(0);
-            IntPtr ip2 = IntPtr.Zero;
-            ip2 = new IntPtr(0);
-            IntPtr ip3 = IntPtr.Zero;
-            ip3 = new IntPtr(0);
 
             // SendMessage blocks until the target has copied the data, so the struct buffer can be
             // freed right after.
-            WApi.SendMessage(Acad.MainWindowHandle, WApi.WM_COPYDATA, ip, MyCdsPtr);
+            WApi.SendMessage(Acad.MainWindowHandle, WApi.WM_COPYDATA, IntPtr.Zero, MyCdsPtr);
             Thread.Sleep(30);
             // Message 0 is posted after the send and followed by a short sleep, giving the target
             // a moment to process before the next call.
-            WApi.PostMessage(Acad.MainWindowHandle, 0, ip3, ip2);
+            WApi.PostMessage(Acad.MainWindowHandle, 0, IntPtr.Zero, IntPtr.Zero);
             Thread.Sleep(30);
 
             Marshal.FreeCoTaskMem(MyCdsPtr);
@@ -208,11 +198,8 @@ namespace TFAcadControlClass
         /// </summary>
         protected string GetCommandLine()
         {
-            IntPtr lpIntBuffer = IntPtr.Zero;
-            lpIntBuffer = Marshal.AllocCoTaskMem(255);
-            IntPtr ip = IntPtr.Zero;
-            ip = new IntPtr(255);
-            WApi.SendMessage(CommandLineHandle, WApi.WM_GETTEXT, ip, lpIntBuffer);
+            IntPtr lpIntBuffer = Marshal.AllocCoTaskMem(255);
+            WApi.SendMessage(CommandLineHandle, WApi.WM_GETTEXT, new IntPtr(255), lpIntBuffer);
 
             string s = Marshal.PtrToStringAnsi(lpIntBuffer);
             Marshal.FreeCoTaskMem(lpIntBuffer);
@@ -223,11 +210,10 @@ namespace TFAcadControlClass
 
         protected void GetClipHistory()
         {
-            IntPtr wParam = IntPtr.Zero;
-            wParam = new IntPtr(32781);
+            IntPtr wParam = new IntPtr(32781);
             System.Windows.Forms.Clipboard.Clear();
 
-            WApi.SendMessage(TextHandle, WApi.WM_COMMAND, wParam, (IntPtr)0);
+            WApi.SendMessage(TextHandle, WApi.WM_COMMAND, wParam, IntPtr.Zero);
 
         }
 
@@ -245,20 +231,12 @@ namespace TFAcadControlClass
             myCds.cbData = Convert.ToUInt32(msg.Length * 2 + 2);
             myCds.dwData = new IntPtr(1);
 
-            IntPtr MyCdsPtr = IntPtr.Zero;
-            MyCdsPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(myCds));
+            IntPtr MyCdsPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(myCds));
             Marshal.StructureToPtr(myCds, MyCdsPtr, false);
 
-            IntPtr ip = IntPtr.Zero;
-            ip = new IntPtr(0);
-            IntPtr ip2 = IntPtr.Zero;
-            ip2 = new IntPtr(0);
-            IntPtr ip3 = IntPtr.Zero;
-            ip3 = new IntPtr(0);
-
-            WApi.SendMessage(Acad.MainWindowHandle, WApi.WM_COPYDATA, ip, MyCdsPtr);
+            WApi.SendMessage(Acad.MainWindowHandle, WApi.WM_COPYDATA, IntPtr.Zero, MyCdsPtr);
             Thread.Sleep(30);
-            WApi.PostMessage(Acad.MainWindowHandle, 0, ip3, ip2);
+            WApi.PostMessage(Acad.MainWindowHandle, 0, IntPtr.Zero, IntPtr.Zero);
             Thread.Sleep(30);
 
             Marshal.FreeCoTaskMem(MyCdsPtr);
@@ -272,8 +250,7 @@ namespace TFAcadControlClass
         protected void CommandENTER()
         {
 
-            string msg = null;
-            Command(msg);
+            Command(null);
 
         }
 
@@ -546,13 +523,10 @@ namespace TFAcadControlClass
         /// </summary>
         private static bool Report(IntPtr hwnd, int lParam)
         {
-            IntPtr lpIntBuffer = IntPtr.Zero;
-            lpIntBuffer = Marshal.AllocCoTaskMem(255);
-            IntPtr ip = IntPtr.Zero;
-            ip = new IntPtr(255);
+            IntPtr lpIntBuffer = Marshal.AllocCoTaskMem(255);
 
             IntPtr ret = new IntPtr();
-            WApi.SendMessageTimeout(hwnd, WApi.WM_GETTEXT, ip, lpIntBuffer, WApi.SMTO_ABORTIFHUNG, (uint)1000, out ret);
+            WApi.SendMessageTimeout(hwnd, WApi.WM_GETTEXT, new IntPtr(255), lpIntBuffer, WApi.SMTO_ABORTIFHUNG, 1000, out ret);
 
             if (ret != System.IntPtr.Zero)
             {
